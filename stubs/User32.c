@@ -24,7 +24,8 @@ int RemoveMenu(int *hMenu, int nPosition, int wFlags)
 {
     if (nPosition < 0 || nPosition >= *hMenu)
         return 0;
-    return (*hMenu)--;
+    (*hMenu)--;
+    return 1;
 }
 
 int DrawMenuBar(void *hWnd) { return 1; }
