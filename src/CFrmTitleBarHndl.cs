@@ -28,11 +28,11 @@ namespace form_titlebar
                 IntPtr hMenu;
                 int count = 0;
                 // Visibility is saved before reading Handle and then restored.
-                bool m_Status = frmForm.Visible;
+                bool visible = frmForm.Visible;
                 // Passing 0 for bRevert returns the window's own copy of the system menu, so the
                 // removals change only this form.
                 hMenu = GetSystemMenu(frmForm.Handle, 0);
-                frmForm.Visible = m_Status;
+                frmForm.Visible = visible;
                 if (hMenu != IntPtr.Zero)
                 {
                     count = GetMenuItemCount(hMenu);
