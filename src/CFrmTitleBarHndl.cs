@@ -41,8 +41,8 @@ namespace form_titlebar
                         // The last item is removed first so that position count - 2 still points
                         // at the entry above it; reversing the two calls would shift positions and
                         // remove the wrong item.
-                        RemoveMenu(hMenu, count - 1, CFrmTitleBarHndl.MF_BYPOSITION);
-                        RemoveMenu(hMenu, count - 2, CFrmTitleBarHndl.MF_BYPOSITION);
+                        RemoveMenu(hMenu, count - 1, MF_BYPOSITION);
+                        RemoveMenu(hMenu, count - 2, MF_BYPOSITION);
                     }
                     // Redraws the menu bar so the removals take effect on screen.
                     DrawMenuBar(frmForm.Handle);
